@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class esferin : MonoBehaviour
+{
+    public Material matrayo;
+    public Vector3 color;
+    public Material Pilagecko;
+    public Light geckoLight;
+    public static Color pseudorandomColor;
+    public float speed = 1f;
+    public Player player;
+    /// <summary>
+    /// Shared by all instances; "none" until the first change.
+    /// </summary>
+    public static string coloractual = "none";
+
+    private void Start()
+    {
+        restart();
+    }
+
+    private void Update()
+    {
+        speed = player.trackspeed;
+        Vector3 vector;
+        Vector3 vector2;
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            vector = new Vector3(1f * (-Input.acceleration.x) * 25f, 0f, 0f);
+            vector2 = new Vector3(0f, 0f, 1f * (-speed) * 25f);
+        }
+        else
+        {
+            vector = new Vector3(1f * (-Input.GetAxis("Horizontal")) * 25f, 0f, 0f);
+            vector2 = new Vector3(0f, 0f, 1f * (-speed) * 55f);
+        }
+        base.transform.Rotate(vector);
+        // Turns are per frame, not per second; needs a parent.
+        base.transform.parent.Rotate(vector2);
+    }
+
+    public void restart()
+    {
+        StartCoroutine(changeColor());
+    }
+
+    private IEnumerator changeColor()
+    {
+        // Integer Range excludes 100, so rnd is -100..99: red 25%, green 50%, blue 25%.
+        int rnd = UnityEngine.Random.Range(-100, 100);
+        if (rnd < -50)
+        {
+            pseudorandomColor = Color.red;
+        }
+        else if (rnd >= -50 && rnd < 50)
+        {
+            pseudorandomColor = Color.green;
+        }
+        else if (rnd >= 50)
+        {
+            pseudorandomColor = Color.blue;
+        }
+        // Colour is picked before the wait, so it appears three seconds later.
+        yield return new WaitForSeconds(3f);
+        geckoLight.color = pseudorandomColor;
+        Pilagecko.SetColor("_SubTexColor", pseudorandomColor);
+        matrayo.SetColor("_TintColor", pseudorandomColor);
+        if (pseudorandomColor == Color.red)
+        {
+            coloractual = "Red";
+        }
+        else if (pseudorandomColor == Color.green)
+        {
+            coloractual = "Green";
+        }
+        else
+        {
+            coloractual = "Blue";
+        }
+        // Each pass starts the next; every restart call adds another endless chain.
+        StartCoroutine(changeColor());
+        yield break;
+    }
+}
