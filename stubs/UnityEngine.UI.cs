@@ -1,0 +1,2 @@
+// A plain stand-in for Unity's UI namespace.
+namespace UnityEngine.UI { }
