@@ -29,16 +29,15 @@ public class esferin : MonoBehaviour
         Vector3 vector2;
         if (Application.platform == RuntimePlatform.Android)
         {
-            vector = new Vector3(1f * (-Input.acceleration.x) * 25f, 0f, 0f);
-            vector2 = new Vector3(0f, 0f, 1f * (-speed) * 25f);
+            vector = new Vector3(Time.deltaTime * (-Input.acceleration.x) * 25f, 0f, 0f);
+            vector2 = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 25f);
         }
         else
         {
-            vector = new Vector3(1f * (-Input.GetAxis("Horizontal")) * 25f, 0f, 0f);
-            vector2 = new Vector3(0f, 0f, 1f * (-speed) * 55f);
+            vector = new Vector3(Time.deltaTime * (-Input.GetAxis("Horizontal")) * 25f, 0f, 0f);
+            vector2 = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 55f);
         }
         base.transform.Rotate(vector);
-        // Turns are per frame, not per second; needs a parent.
         base.transform.parent.Rotate(vector2);
     }
 

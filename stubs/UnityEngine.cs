@@ -28,6 +28,8 @@ public enum RuntimePlatform { LinuxPlayer, Android }
 
 public static class Application { public static RuntimePlatform platform; }
 
+public static class Time { public static float deltaTime; }
+
 public static class Input
 {
     public static Vector3 acceleration;
@@ -53,7 +55,7 @@ public class MonoBehaviour
 
     public void RunFrame(float time)
     {
-        this.time = time;
+        Time.deltaTime = time - this.time; this.time = time;
         if (!started) { started = true; Call("Start"); }
         Call("Update");
         foreach (var w in waiting.FindAll(w => w.until <= time))

@@ -8,16 +8,16 @@ public class EsferinJobs
     esferin e = new() { player = new(), geckoLight = new(), Pilagecko = new(), matrayo = new(), transform = { parent = new() } };
 
     [Theory]
-    [InlineData(RuntimePlatform.LinuxPlayer, 0.2f, 0f, -27.5f)]
-    [InlineData(RuntimePlatform.Android, 0f, 0.2f, -12.5f)]
+    [InlineData(RuntimePlatform.LinuxPlayer, 0.2f, 0f, -55f)]
+    [InlineData(RuntimePlatform.Android, 0f, 0.2f, -25f)]
     public void Update_steers_the_sphere_and_rolls_the_track(RuntimePlatform platform, float axis, float tilt, float trackTurn)
     {
         Application.platform = platform;
         Input.axes["Horizontal"] = axis;
         Input.acceleration = new(tilt, 0, 0);
         e.player.trackspeed = 0.5f;
-        e.RunFrame(0);
-        Assert.Equal(new(-5, 0, 0), e.transform.eulerAngles);
+        e.RunFrame(2);
+        Assert.Equal(new(-10, 0, 0), e.transform.eulerAngles);
         Assert.Equal(new(0, 0, trackTurn), e.transform.parent.eulerAngles);
     }
 
