@@ -25,20 +25,20 @@ public class esferin : MonoBehaviour
     private void Update()
     {
         speed = player.trackspeed;
-        Vector3 vector;
-        Vector3 vector2;
+        Vector3 steer;
+        Vector3 roll;
         if (Application.platform == RuntimePlatform.Android)
         {
-            vector = new Vector3(Time.deltaTime * (-Input.acceleration.x) * 25f, 0f, 0f);
-            vector2 = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 25f);
+            steer = new Vector3(Time.deltaTime * (-Input.acceleration.x) * 25f, 0f, 0f);
+            roll = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 25f);
         }
         else
         {
-            vector = new Vector3(Time.deltaTime * (-Input.GetAxis("Horizontal")) * 25f, 0f, 0f);
-            vector2 = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 55f);
+            steer = new Vector3(Time.deltaTime * (-Input.GetAxis("Horizontal")) * 25f, 0f, 0f);
+            roll = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 55f);
         }
-        base.transform.Rotate(vector);
-        base.transform.parent.Rotate(vector2);
+        base.transform.Rotate(steer);
+        base.transform.parent.Rotate(roll);
     }
 
     public void restart()
