@@ -29,16 +29,16 @@ public class esferin : MonoBehaviour
         Vector3 roll;
         if (Application.platform == RuntimePlatform.Android)
         {
-            steer = new Vector3(Time.deltaTime * (-Input.acceleration.x) * 25f, 0f, 0f);
-            roll = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 25f);
+            steer = new Vector3(Time.deltaTime * -Input.acceleration.x * 25f, 0f, 0f);
+            roll = new Vector3(0f, 0f, Time.deltaTime * -speed * 25f);
         }
         else
         {
-            steer = new Vector3(Time.deltaTime * (-Input.GetAxis("Horizontal")) * 25f, 0f, 0f);
-            roll = new Vector3(0f, 0f, Time.deltaTime * (-speed) * 55f);
+            steer = new Vector3(Time.deltaTime * -Input.GetAxis("Horizontal") * 25f, 0f, 0f);
+            roll = new Vector3(0f, 0f, Time.deltaTime * -speed * 55f);
         }
-        base.transform.Rotate(steer);
-        base.transform.parent.Rotate(roll);
+        transform.Rotate(steer);
+        transform.parent.Rotate(roll);
     }
 
     public void restart()
@@ -81,6 +81,5 @@ public class esferin : MonoBehaviour
         }
         // Each pass starts the next; every restart call adds another endless chain.
         StartCoroutine(changeColor());
-        yield break;
     }
 }
