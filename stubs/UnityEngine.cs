@@ -55,7 +55,8 @@ public class MonoBehaviour
 
     public void RunFrame(float time)
     {
-        Time.deltaTime = time - this.time; this.time = time;
+        Time.deltaTime = time - this.time;
+        this.time = time;
         if (!started) { started = true; Call("Start"); }
         Call("Update");
         foreach (var w in waiting.FindAll(w => w.until <= time))
